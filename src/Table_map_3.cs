@@ -1,0 +1,153 @@
+using UnityEngine;
+
+/// <summary>
+/// Six rows, identical across columns, like Table_map_2 but with its own ids.
+/// </summary>
+public class Table_map_3 : csvDataParent
+{
+    private const string _csvAllKey = "lv_1|lv_2|lv_3";
+
+    private string[] _AllKey;
+    private string[][] _DataArray;
+    /// <summary>
+    /// Index 0 is 14 and index 5 is 98. Reordering this list changes which id each index returns.
+    /// </summary>
+    private string[] _csvDataArray = new string[] { 
+        "14|14|14",
+        "59|59|59",
+        "60|60|60",
+        "96|96|96",
+        "97|97|97",
+        "98|98|98"
+    };
+
+    //构造函数在第一次调用Instance()时执行,为应用单例模式做铺垫
+    private Table_map_3()
+    {
+        _AllKey = _csvAllKey.Split('|');
+        int rowLen = _csvDataArray.Length;
+
+        _DataArray = new string[rowLen][];
+        for (int i = 0; i < rowLen; i++)
+        {
+            _DataArray[i] = _csvDataArray[i].Split('|');
+        }
+    }
+
+    //using a singleton created by single Instance
+    //singleton is the best method of using symbol "global"
+    private static volatile Table_map_3 _instance = null;
+    private static readonly object lockHelper = new object();
+    public static Table_map_3 Instance()
+    {
+        if (_instance == null)
+        {
+            // Double-checked locking. The volatile field plus the inner null check gives a single
+            // instance.
+            lock (lockHelper)
+            {
+                if (_instance == null)
+                {
+                    _instance = new Table_map_3();
+                }
+            }
+        }
+        return _instance;
+    }
+        
+    //print
+    public override void print()
+    {
+        int rowLen = _DataArray.Length;
+        // Column count comes from row 0. An empty table throws here.
+        int colLen = _DataArray[0].Length;
+        for (int i = 0; i < rowLen; i++)
+        {
+            string row = i + "row: ";
+            for (int j = 0; j < colLen; j++)
+            {
+                row += _DataArray[i][j] + " ";
+            }
+            Debuger.Log(row);
+        }
+    }
+
+    public override string[] getKeyArray()
+    {
+        return _AllKey;
+    }
+
+    public override string[][] getDataArray()
+    {
+        return _DataArray;
+    }
+
+    //_DataArray的行数 
+    public override int num()
+    {
+        return _DataArray.Length;
+    }
+
+    //_AllKey的长度
+    public override int keynum()
+    {
+        return _AllKey.Length;
+    }
+
+    //查找key对应的位置，如果查找不到,就返回-1。
+    private int getTypeNum(string typeName)
+    {
+        for (int i = 0; i < keynum(); i++)
+        {
+            if (_AllKey[i] == typeName)
+                return i;
+        }
+        return -1;
+    }
+
+    //查找数据对应的key,要么是数据中第一个属性（默认key），要么属性对应的key，查询要求数据必须唯一，否则返回第一个满足条件数据的属性
+    public override string getKeyFromData(string _data)
+    {
+        int rowLen = _DataArray.Length;
+        int colLen = _DataArray[0].Length;
+        for (int i = 0; i < rowLen; i++)
+        {
+            for (int j = 0; j < colLen; j++)
+            {
+                // Identical columns mean a match always resolves to "lv_1".
+                if (_DataArray[i][j].Equals(_data))
+                    return _AllKey[j];
+            }
+        }
+        return string.Empty;
+    }
+        
+    //效率低的get方法，当typeName不存在时输出错误并返回"-1"
+    public override string get(int num, string typeName)
+    {
+        int col = getTypeNum(typeName);
+        if (col == -1)
+        {
+            Debuger.Log(typeName + "   " + num + "  error");
+            return "-1";
+        }
+        // Only num 0 to 5 is valid. An unknown key gives "-1".
+        return _DataArray[num][col];
+    }
+
+    //获取int类型，如果要改变值类型，应该在“get”基础上改动
+    public override int getInt(int num, string typeName)
+    {
+        string _tstr = get(num, typeName);
+        // -1 can only come from an unknown column here.
+        return int.Parse(_tstr);
+    }
+
+    //获取float类型
+    public override float getFloat(int num, string typeName)
+    {
+        string _tstr = get(num, typeName);
+        // This parses the same integer text as a float.
+        return float.Parse(_tstr);
+    }
+}
