@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class TableTests
+{
+    [Fact]
+    public void TableLookupReadsCellsByRowAndColumnName()
+    {
+        csvDataParent table = Table_Car_Property.Instance();
+
+        Assert.Equal(30, table.num());
+        Assert.Equal(6, table.keynum());
+        Assert.Equal("七手的夏利", table.get(0, "title"));
+        Assert.Equal(120, table.getInt(19, "LvExp"));
+        Assert.Equal(10.2f, table.getFloat(1, "ghostTime"));
+        Assert.Equal("motto", table.getKeyFromData("相声演员玩漂移的车"));
+        Assert.Equal(string.Empty, table.getKeyFromData("no such cell"));
+
+        StringWriter log = new StringWriter();
+        TextWriter old = Console.Error;
+        Console.SetError(log);
+        try
+        {
+            Assert.Equal("-1", table.get(0, "no_column"));
+            Assert.Equal(-1, table.getInt(0, "no_column"));
+            table.print();
+        }
+        finally { Console.SetError(old); }
+        Assert.Contains("no_column   0  error", log.ToString());
+        Assert.Contains("29row: 30 15.8 34 0 超魅力剧组用车 增加X震机会，你懂的 ", log.ToString());
+    }
+
+    [Fact]
+    public void DataManageFindsATableByItsClassName()
+    {
+        Assert.Same(Data_Mission.Instance(), dataManage.Instance("Data_Mission"));
+        Assert.Same(pathData43.Instance(), dataManage.Instance("pathData43"));
+        Assert.Null(dataManage.Instance("pathData3"));
+    }
+}
