@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,18 +17,14 @@ public class TableTests
         Assert.Equal("motto", table.getKeyFromData("相声演员玩漂移的车"));
         Assert.Equal(string.Empty, table.getKeyFromData("no such cell"));
 
-        StringWriter log = new StringWriter();
-        TextWriter old = Console.Error;
-        Console.SetError(log);
-        try
+        string log = Fresh.Log(() =>
         {
             Assert.Equal("-1", table.get(0, "no_column"));
             Assert.Equal(-1, table.getInt(0, "no_column"));
             table.print();
-        }
-        finally { Console.SetError(old); }
-        Assert.Contains("no_column   0  error", log.ToString());
-        Assert.Contains("29row: 30 15.8 34 0 超魅力剧组用车 增加X震机会，你懂的 ", log.ToString());
+        });
+        Assert.Contains("no_column   0  error", log);
+        Assert.Contains("29row: 30 15.8 34 0 超魅力剧组用车 增加X震机会，你懂的 ", log);
     }
 
     [Fact]
