@@ -1,0 +1,18 @@
+// 任务: one row of Data_Mission
+public class Mission
+{
+    public int index;
+    public int level;
+    public string type;
+    public string desc;
+    public int param;
+
+    public Mission(csvDataParent table, int row)
+    {
+        index = table.getInt(row, "index");
+        level = table.getInt(row, "level");
+        type = table.get(row, "type");
+        desc = table.get(row, "desc");
+        param = table.getInt(row, "param");
+    }
+}
