@@ -3,12 +3,9 @@ using Xunit;
 
 public class CharacterTests
 {
-    static readonly System.Type[] Managers = { typeof(CharacterMgr), typeof(CharacterFreeTrial), typeof(ShopMgr), typeof(ChannelMgr),
-        typeof(Billing), typeof(BI), typeof(TicketMng), typeof(DistanceMgr), typeof(MissionMng), typeof(SoundManagerCS) };
-
     public CharacterTests()
     {
-        Fresh.Player(Managers);
+        Fresh.Player();
         Engine.Reset();
         // As ScriptManager.Awake boots them.
         PlayerDataMgr.LoadPropertyTable();
@@ -17,7 +14,7 @@ public class CharacterTests
 
     static void NewStart()
     {
-        Fresh.Restart(Managers);
+        Fresh.NewStart();
         PlayerDataMgr.LoadPropertyTable();
         CharacterMgr.instance.Init();
     }

@@ -5,19 +5,19 @@ using UnityEngine;
 
 static class Fresh
 {
-    // A new player: an empty save and no manager created yet.
-    public static void Player(params Type[] managers)
+    // A new player: an empty save and no manager or table created yet.
+    public static void Player()
     {
         PlayerPrefs.DeleteAll();
-        Restart(managers);
+        NewStart();
     }
 
-    // A new start of the program over the same save: the given singletons are dropped.
-    public static void Restart(params Type[] managers)
+    // A new start of the program over the same save: every singleton is dropped.
+    public static void NewStart()
     {
-        foreach (Type t in managers)
+        foreach (Type t in typeof(ScriptManager).Assembly.GetTypes())
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (f.FieldType == t && !f.IsInitOnly) f.SetValue(null, null);
+                if (f.FieldType == t && !f.IsInitOnly && !f.IsLiteral) f.SetValue(null, null);
     }
 
     // What the game logs while the action runs.

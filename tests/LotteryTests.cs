@@ -6,7 +6,7 @@ public class LotteryTests
 {
     public LotteryTests()
     {
-        Fresh.Player(typeof(LotteryMng), typeof(TicketMng), typeof(CharacterMgr), typeof(BI), typeof(ChannelMgr), typeof(NodeSelf));
+        Fresh.Player();
     }
 
     static LotteryModel Model(LotteryType type, int param, int prob)
@@ -84,7 +84,7 @@ public class LotteryTests
     {
         LotteryMng.Instance.AddFreeLottery(3);
         LotteryMng.Instance.SubFreeLottery(1);
-        Fresh.Restart(typeof(LotteryMng));
+        Fresh.NewStart();
         Assert.Equal(2, LotteryMng.Instance.FreeLottery);
     }
 }
@@ -93,7 +93,7 @@ public class TicketTests
 {
     public TicketTests()
     {
-        Fresh.Player(typeof(TicketMng), typeof(BI), typeof(ChannelMgr), typeof(NodeSelf));
+        Fresh.Player();
     }
 
     [Fact]
@@ -103,12 +103,12 @@ public class TicketTests
         string ticket = TicketMng.Instance.TicketsShow.Single();
         Assert.StartsWith(UnityEngine.SystemInfo.deviceUniqueIdentifier, ticket);
 
-        Fresh.Restart(typeof(TicketMng));
+        Fresh.NewStart();
         Assert.Equal(new[] { ticket }, TicketMng.Instance.TicketsShow);
         Assert.Equal(ticket, TicketMng.Instance.DrawATicket());
         Assert.Null(TicketMng.Instance.DrawATicket());
 
-        Fresh.Restart(typeof(TicketMng));
+        Fresh.NewStart();
         Assert.Empty(TicketMng.Instance.TicketsShow);
         Assert.Equal(new[] { ticket }, TicketMng.Instance.TicketsHave);
     }
