@@ -37,11 +37,9 @@ public class TweenScale : UITweener
 public class UIPlayTween : MonoBehaviour
 {
     public GameObject tweenTarget;
-    public bool playedForward;
 
     public void Play(bool forward)
     {
-        playedForward = forward;
         UITweener tween = (tweenTarget ? tweenTarget : gameObject).GetComponent<UITweener>();
         if (tween) tween.enabled = true;
     }
