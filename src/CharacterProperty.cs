@@ -26,12 +26,10 @@ public class CharacterProperty
     // 等级属性: each level gives one heart
     public class LevelProperty
     {
-        public int Level;
         public int Hp;
 
         public LevelProperty(int level)
         {
-            Level = level;
             Hp = level;
         }
     }

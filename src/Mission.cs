@@ -2,7 +2,6 @@
 public class Mission
 {
     public int index;
-    public int level;
     public string type;
     public string desc;
     public int param;
@@ -10,7 +9,6 @@ public class Mission
     public Mission(csvDataParent table, int row)
     {
         index = table.getInt(row, "index");
-        level = table.getInt(row, "level");
         type = table.get(row, "type");
         desc = table.get(row, "desc");
         param = table.getInt(row, "param");
