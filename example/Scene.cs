@@ -90,6 +90,8 @@ public static class Scene
         OnClick(Child(fixCar.gameObject, "back"), fixCar.UIBack);
         UILevelup levelUp = Add<UILevelup>(ui, "levelup");
         OnClick(Child(levelUp.gameObject, "back"), levelUp.UIBack);
+        levelUp.labelPrice = Add<UILabel>(levelUp.gameObject, "buy/price");
+        OnClick(Child(levelUp.gameObject, "buy"), levelUp.UIBuy);
         UIMission mission = Add<UIMission>(ui, "mission");
         OnClick(Child(mission.gameObject, "back"), mission.UIBack);
         UIShopController shop = Add<UIShopController>(ui, "shop");

@@ -85,6 +85,11 @@ public class CharacterMgr
         return DataSave.GetInt(KEY_LEVEL + _current.Key(), 1);
     }
 
+    public void LevelUp()
+    {
+        AddSaved(KEY_LEVEL + _current.Key(), 1, 1);
+    }
+
     public CharacterProperty.LevelProperty GetCurrentLevelProperty()
     {
         return new CharacterProperty.LevelProperty(GetPlayerLevel());

@@ -156,6 +156,31 @@ public class SelectScreenTests
     }
 
     [Fact]
+    public void TheLevelUpLayerBuysTheNextLevelWithGoldAndOffersTheGoldPackWhenShort()
+    {
+        CharacterMgr.instance.AddGold(10000);
+        Click("start/btnStart");
+        Click("select/bottom/lvup");
+        Assert.Equal("10000", Text("levelup/buy/price"));
+        Click("levelup/buy");
+
+        Assert.Equal(2, CharacterMgr.instance.GetPlayerLevel());
+        Assert.Equal("2000", Text("select/top_right/money/Label"));
+        Assert.Equal("LV 2", Text("select/left/role_info/level/Label"));
+        Assert.True(Shown("select/left/hearts/heart1"));
+        Assert.False(Shown("select/left/hearts/heart2"));
+        Assert.False(Shown("levelup"));
+
+        Click("select/bottom/lvup");
+        Assert.Equal("30000", Text("levelup/buy/price"));
+        string log = Fresh.Log(() => Click("levelup/buy"));
+        Assert.Contains("金币包（6元）即可升级 unpaid", log);
+        Assert.Equal(2, CharacterMgr.instance.GetPlayerLevel());
+        Assert.Equal(2000, CharacterMgr.instance.GetGoldNum());
+        Assert.True(Shown("levelup"));
+    }
+
+    [Fact]
     public void Zhoudongyu1IsForSaleOnlyAfter5000MetresToday()
     {
         OpenSelectOn("Zhoudongyu", "1");
