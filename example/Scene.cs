@@ -63,7 +63,8 @@ public static class Scene
         player.AddComponent<PowerupsMainControllerCS>();
         Child(player, "BlobShadowPlane").SetActive(false);
         GameObject movePlayer = Child(player, "MovePlayer");
-        new GameObject("PlayerFrontCollider").AddComponent<PlayerColliderScript>();
+        GameObject frontCollider = new GameObject("PlayerFrontCollider");
+        frontCollider.AddComponent<PlayerColliderScript>();
         Add<CameraViewController>(new GameObject("ViewRoot"), "CameraPath");
         player.AddComponent<ScriptManager>();
 
@@ -96,6 +97,22 @@ public static class Scene
         OnClick(Child(mission.gameObject, "back"), mission.UIBack);
         UIShopController shop = Add<UIShopController>(ui, "shop");
         OnClick(Child(shop.gameObject, "back"), shop.UIBack);
+
+        // The debug button and panel: hero mode makes the player's collider a trigger and its
+        // renderer see-through.
+        DebugBox debug = ui.AddComponent<DebugBox>();
+        debug._ShowDebug = Child(ui, "debug");
+        debug._DebugPanel = Child(ui, "debugPanel");
+        debug._PlayerCollider = frontCollider.AddComponent<Collider>();
+        debug._PlayerRenderer = player.AddComponent<Renderer>();
+        debug.DebugCamera = new GameObject("DebugCamera");
+        debug.DebugCamera.SetActive(false);
+        OnClick(debug._ShowDebug, debug.ShowMenu);
+        OnClick(Child(debug._DebugPanel, "hero"), debug.Hero);
+        OnClick(Child(debug._DebugPanel, "xuzheng"), debug.XuZheng);
+        OnClick(Child(debug._DebugPanel, "cameraOn"), debug.showDebugCamera);
+        OnClick(Child(debug._DebugPanel, "cameraOff"), debug.closeDebugCamera);
+        OnClick(Child(debug._DebugPanel, "close"), debug.ShowDebug);
 
         UIController controller = ui.AddComponent<UIController>();
         controller.hStartController = startScreen;

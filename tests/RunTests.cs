@@ -340,29 +340,27 @@ public class RunTests
     [Fact]
     public void TheDebugPanelTogglesAndSwitchesTheHeroMode()
     {
-        GameObject player = new GameObject("hero");
-        DebugBox box = new GameObject("debug").AddComponent<DebugBox>();
-        box._ShowDebug = new GameObject("button");
-        box._DebugPanel = new GameObject("panel");
-        box._PlayerCollider = player.AddComponent<Collider>();
-        box._PlayerRenderer = player.AddComponent<Renderer>();
-        box.DebugCamera = new GameObject("camera");
-        Frames(1);
-        Assert.True(box._ShowDebug.activeSelf && !box._DebugPanel.activeSelf);
-        box.ShowMenu();
-        Assert.True(!box._ShowDebug.activeSelf && box._DebugPanel.activeSelf);
+        Collider collider = GameObject.Find("PlayerFrontCollider").GetComponent<Collider>();
+        Renderer renderer = player.GetComponent<Renderer>();
+        System.Action<string> click = path => UICamera.Notify(GameObject.Find(path), "OnClick", null);
+        Assert.True(GameObject.Find("debug") && !GameObject.Find("debugPanel"));
+        click("debug");
+        Assert.True(!GameObject.Find("debug") && GameObject.Find("debugPanel"));
 
-        box.Hero();
-        Assert.True(box._PlayerCollider.isTrigger);
-        Assert.Equal(0.5f, box._PlayerRenderer.material.color.a);
-        box.XuZheng();
-        Assert.False(box._PlayerCollider.isTrigger);
-        Assert.Equal(1f, box._PlayerRenderer.material.color.a);
+        click("debugPanel/hero");
+        Assert.True(collider.isTrigger);
+        Assert.Equal(0.5f, renderer.material.color.a);
+        click("debugPanel/xuzheng");
+        Assert.False(collider.isTrigger);
+        Assert.Equal(1f, renderer.material.color.a);
 
-        box.closeDebugCamera();
-        Assert.False(box.DebugCamera.activeSelf);
-        box.showDebugCamera();
-        Assert.True(box.DebugCamera.activeSelf);
+        Assert.False(GameObject.Find("DebugCamera"));
+        click("debugPanel/cameraOn");
+        Assert.True(GameObject.Find("DebugCamera"));
+        click("debugPanel/cameraOff");
+        Assert.False(GameObject.Find("DebugCamera"));
+        click("debugPanel/close");
+        Assert.True(GameObject.Find("debug") && !GameObject.Find("debugPanel"));
 
         GameObject text = new GameObject("text");
         text.AddComponent<TextMesh>();
