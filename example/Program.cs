@@ -76,7 +76,7 @@ public static class Program
         if (SoundManagerCS.Instence().playing.Count > 0)
             s.AppendLine("talking: " + string.Join(", ", SoundManagerCS.Instence().playing));
         if (GameObject.Find("Player").GetComponent<Renderer>().material.color.a < 1)
-            s.AppendLine("player: see-through, passing through obstacles (hero mode)");
+            s.AppendLine("player: see-through (hero mode)");
         if (GameObject.Find("DebugCamera"))
             s.AppendLine("debug camera: on");
         s.AppendLine("run: " + (InGameScriptCS.instance.isGameStart() ? "started" : "not started"));
