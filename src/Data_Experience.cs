@@ -148,9 +148,7 @@ public class Data_Experience : csvDataParent
 	public override float getFloat (int num, string typeName)
 	{
 		string s = get (num, typeName);
-		// float.Parse with no culture argument reads the decimal separator of the current culture
-		// when parsing values such as "0.45".
-		return float.Parse(s);
+		return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 	}
 	
 }

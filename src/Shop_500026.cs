@@ -201,11 +201,11 @@ public class Shop_500026 : csvDataParent
 	}
 
 	/// <summary>
-	/// Parsing follows the current culture's decimal separator.
+	/// Reads '.' as the decimal point whatever the current culture.
 	/// </summary>
 	public override float getFloat(int num,string typeName)
 	{
 		string str = get(num,typeName);
-		return float.Parse(str);
+		return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

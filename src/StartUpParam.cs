@@ -14,7 +14,7 @@ public class StartUpParam : csvDataParent
 	/// One row only, so 0 is the only valid row index for get.
 	/// </summary>
 	string[] _csvDataArray = {
-	"-30|23|3|7|1|2|0.4|0.4|0.4|0.7|0.7|0.4|0.4|1|-1|0|FALSE|FASLE"
+	"-30|23|3|7|1|2|0.4|0.4|0.4|0.7|0.7|0.4|0.4|1|-1|0|FALSE|FALSE"
 	};
 
 
@@ -150,6 +150,6 @@ public class StartUpParam : csvDataParent
 	public override float getFloat(int num,string typeName)
 	{
 		string str = get(num,typeName);
-		return float.Parse(str);
+		return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

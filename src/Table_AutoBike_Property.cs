@@ -183,6 +183,6 @@ public class Table_AutoBike_Property : csvDataParent
 	public override float getFloat(int num,string typeName)
 	{
 		string str = get(num,typeName);
-		return float.Parse(str);
+		return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

@@ -181,8 +181,6 @@ public class Table_Car_Property : csvDataParent
     public override float getFloat(int num, string typeName)
     {
         string _tstr = get(num, typeName);
-        // float.Parse uses the current culture. Under a culture with a comma decimal separator,
-        // "10.2" does not parse as 10.2.
-        return float.Parse(_tstr);
+        return float.Parse(_tstr, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

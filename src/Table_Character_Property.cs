@@ -144,6 +144,6 @@ public class Table_Character_Property : csvDataParent
     public override float getFloat(int num, string typeName)
     {
         string _tstr = get(num, typeName);
-        return float.Parse(_tstr);
+        return float.Parse(_tstr, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

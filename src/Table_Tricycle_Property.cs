@@ -176,7 +176,6 @@ public class Table_Tricycle_Property : csvDataParent
     public override float getFloat(int num, string typeName)
     {
         string _tstr = get(num, typeName);
-        // Parsing is culture-dependent. A comma-decimal culture breaks values like "10.2".
-        return float.Parse(_tstr);
+        return float.Parse(_tstr, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

@@ -166,8 +166,6 @@ public class Transport_AddSpeed : csvDataParent
     {
         string temp = get(num, typeName);
 
-        // float.Parse uses the current culture, so "0.5" depends on '.' being the decimal
-        // separator.
-        return float.Parse(temp);
+        return float.Parse(temp, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

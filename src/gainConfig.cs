@@ -164,7 +164,6 @@ public class gainConfig : csvDataParent
     {
         string temp = get(num, typeName);
 
-        // Decimal cells rely on '.' as the culture's separator.
-        return float.Parse(temp);
+        return float.Parse(temp, System.Globalization.CultureInfo.InvariantCulture);
     }
 }
